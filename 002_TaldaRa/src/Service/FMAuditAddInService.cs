@@ -1,5 +1,3 @@
-using RenreVio.Common.Entities.AuditDTO;
-using RenreVio.Common.Entities.CRMAPIModels;
 using RenreVio.Common.Entities.DataModels;
 using RenreVioWebAPI.ViewModels;
 using FSCVSTOAuditDocument;
