@@ -140,8 +140,6 @@ namespace FSCVSTOAuditDocument
 
         private static Document currentDocument;
 
-        private static readonly Dictionary<Document, List<string>> deletedEntitiesByDocument = new Dictionary<Document, List<string>>();
-
         private readonly HashSet<Document> hookedDocuments = new HashSet<Document>();
 
         private TaskPaneUserControl taskPaneUserControl;
@@ -220,14 +218,6 @@ namespace FSCVSTOAuditDocument
                 this.HookDocumentEvents(document);
                 currentDocument = document;
 
-                List<string> deletedEntities;
-                if (!deletedEntitiesByDocument.TryGetValue(document, out deletedEntities))
-                {
-                    deletedEntities = new List<string>();
-                    deletedEntitiesByDocument[document] = deletedEntities;
-                }
-
-                lstDeletedEntities = deletedEntities;
                 errorPlaceholderControlIDs.Clear();
                 ordinaryPlaceholders.Clear();
 

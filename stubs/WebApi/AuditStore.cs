@@ -15,16 +15,8 @@ namespace RenreVio.StandIn
     /// One audit with its values: Values by content control ID for the plain fields, Rows by entity
     /// name for the repeating sections (each row maps a tag to its value).
     /// </summary>
-    internal class StandInAudit
+    internal class StandInAudit : AuditFMCHModel
     {
-        public string AuditId { get; set; }
-        public string LicenseCode { get; set; }
-        public string FMCHName { get; set; }
-        public string LanguageCode { get; set; }
-        public string LanguageId { get; set; }
-        public string AuditOriginalLanguageId { get; set; }
-        public DateTime AuditStartDate { get; set; }
-        public DateTime AuditEndDate { get; set; }
         public bool IsAuditClosed { get; set; }
         public bool IsGMLBulkUpload { get; set; }
         public bool IsMURMUBulkUpload { get; set; }
