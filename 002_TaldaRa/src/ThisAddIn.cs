@@ -575,10 +575,7 @@ namespace FSCVSTOAuditDocument
                 }
                 else if (control.ID == EcosystemServicesControlID)
                 {
-                    bool isTicked = control.Type == WdContentControlType.wdContentControlCheckBox
-                        ? control.Checked
-                        : value.Equals("True", StringComparison.OrdinalIgnoreCase) || (!string.IsNullOrEmpty(control.Tag) && value.Contains(control.Tag));
-                    SetSectionsHidden(ecosystemSectionIDs, !isTicked);
+                    SetSectionsHidden(ecosystemSectionIDs, !control.Checked);
                 }
             }
             catch (Exception ex)
