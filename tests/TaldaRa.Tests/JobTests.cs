@@ -305,6 +305,9 @@ namespace TaldaRa.Tests
             Assert.Equal(2.83168m, 100 * RenreVio.Common.Utilities.GetVolumeUnitDic()["ft3"]);
             Assert.Equal("mirinia_mu_rmuname", RenreVio.Common.Utilities.GetUniqueFieldByEntityName("mirinia_mu_rmu"));
             Assert.Equal(3, RenreVio.Common.Utilities.GetValueOf(typeof(FMCertificateType).AssemblyQualifiedName, "GroupCertificate"));
+            Assert.NotEqual(RenreVio.Common.Utilities.GetValueOf(typeof(SectionsEnum).AssemblyQualifiedName, "PEERREVIEW"), RenreVio.Common.Utilities.GetValueOf(typeof(SectionsEnum).AssemblyQualifiedName, "CD"));
+            string described = "{\"ChangeOfScopeSincePreviousAuditDescription\":\"North Block added\"}";
+            Assert.Contains(described.Trim('{', '}'), JsonConvert.SerializeObject(JsonConvert.DeserializeObject<Audit>(described)));
         }
     }
 }

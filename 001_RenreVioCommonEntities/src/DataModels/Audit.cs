@@ -62,7 +62,7 @@ namespace RenreVio.Common.Entities.DataModels
 
         public bool ChangeOfScopeSincePreviousAudit { get; set; }
 
-        public bool ChangeOfScopeSincePreviousAuditDescription { get; set; }
+        public string ChangeOfScopeSincePreviousAuditDescription { get; set; }
 
         public StandardUsedForEvaluation StandardUsedForEvaluation { get; set; }
 

@@ -31,9 +31,9 @@ namespace RenreVio.Common.Entities.Enum {
         RESULTSEVAL,
         SPONSORINFO,
         /// <summary>
-        /// An explicit value here can equal an earlier implicit one; check before changing it.
+        /// An explicit value here must not equal an earlier implicit one (PEERREVIEW is 23).
         /// </summary>
-        CD = 23,
+        CD = 26,
         ECOSYSTEM = 27,
     }
 }
