@@ -114,6 +114,12 @@ namespace TaldaRa
         [DllImport("user32.dll")]
         private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp);
 
+        /// <summary>
+        /// Frees the native regions made by CreateRoundRectRgn.
+        /// </summary>
+        [DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         #endregion RoundCorner
 
         public TaskPaneUserControl()
@@ -137,6 +143,8 @@ namespace TaldaRa
         /// <param name="e"></param>
         private async void btnFeedDataFromAPI_Click(object sender, EventArgs e)
         {
+            WdProtectionType initProtectionType = WdProtectionType.wdNoProtection;
+            bool isEnabled = false;
             try
             {
                 UtilityHelper.LogMessage($"Fetch Click");
@@ -186,7 +194,7 @@ namespace TaldaRa
 
                 UtilityHelper.LogMessage($"API call");
                 List<ContentControl> controls = FMAuditAddInService.GetPopulatedSectionControls(auditid);
-                UtilityHelper.LogMessage($"{controls.Count}");
+                UtilityHelper.LogMessage($"{controls?.Count}");
 
                 if (controls != null && controls.Count > 0)
                 {
@@ -196,7 +204,7 @@ namespace TaldaRa
 
                     // The original protection type is captured before unprotecting, so the same
                     // type can be restored once the fill is done.
-                    WdProtectionType initProtectionType = document.ProtectionType;
+                    initProtectionType = document.ProtectionType;
                     isReadOnly = document.ProtectionType == WdProtectionType.wdAllowOnlyReading || document.ProtectionType == WdProtectionType.wdAllowOnlyRevisions;
                     if (isReadOnly)
                     {
@@ -204,8 +212,9 @@ namespace TaldaRa
                     }
 
                     // With tracking off, values written by the fill are not recorded as revisions.
-                    // Tracking is switched back on after the fill if it was on before.
-                    bool isEnabled = document.TrackRevisions;
+                    // Tracking is switched back on after the fill, or in the catch below, if it was
+                    // on before.
+                    isEnabled = document.TrackRevisions;
                     if (isEnabled)
                     {
                         document.TrackRevisions = false;
@@ -282,6 +291,16 @@ namespace TaldaRa
             {
                 ThisAddIn.isSubmitErrataClicked = false;
                 UtilityHelper.LogException(ex);
+                // A fill that failed while protection was lifted puts tracking and protection back.
+                Microsoft.Office.Interop.Word.Document document = isEnabled || initProtectionType != WdProtectionType.wdNoProtection ? Globals.ThisAddIn.Application.ActiveDocument : null;
+                if (document?.ProtectionType == WdProtectionType.wdNoProtection)
+                {
+                    document.TrackRevisions |= isEnabled;
+                    if (initProtectionType != WdProtectionType.wdNoProtection)
+                    {
+                        document.Protect(initProtectionType, false, UtilityHelper.Decrypt(ConfigurationManager.AppSettings["docPassword"]), false, false);
+                    }
+                }
                 this.SetText(lblProgress, string.Empty);
                 FlexibleMessageBox.Show(TaldaRa.Resouce.ValidationMessages.ErrorFetchingDataFromDB, TaldaRa.Resouce.ValidationMessages.Error);
             }
@@ -346,12 +365,11 @@ namespace TaldaRa
 
                     // Centroid coordinates are not divided. They still reach
                     // UpdateContentControlValue below, which rounds them to 4 decimals.
-                    if (o.Tag != "CentroidLongitude" && o.Tag != "CentroidLatitude")
+                    if (o.Tag != "CentroidLongitude" && o.Tag != "CentroidLatitude" && uomValue != 0)
                     {
                         // Each stored area is divided by the unit value. A value of 250 with a
-                        // unit value of 2.5 becomes 100. A unit value of 0 throws, and the catch
-                        // below then skips every remaining conversion, the MU total and the volume
-                        // and weight pass.
+                        // unit value of 2.5 becomes 100. An empty or 0 unit value leaves the
+                        // areas as they are.
                         decimal val = UtilityHelper.ToDecimal((UtilityHelper.ToDecimal(o.Range.Text) / uomValue).ToString());
                         o.Range.Text = val.ToString();
                     }
@@ -713,8 +731,7 @@ namespace TaldaRa
                     _ = FlexibleMessageBox.Show(resultToString, TaldaRa.Resouce.ValidationMessages.Error);
                 }
                 // The status is checked only after the body has been shown. A failing status
-                // therefore throws into the general catch, which shows a second error and
-                // rethrows.
+                // therefore throws into the general catch, which shows a second error.
                 result.EnsureSuccessStatusCode();
                 // Only the success path locks the document down. The order matters: unlock
                 // controls, remove protection, accept all revisions, relock, protect read-only,
@@ -766,6 +783,7 @@ namespace TaldaRa
                 this.isValidateSuccessful = false;
                 this.SetText(lblProgress, string.Empty);
                 this.Cursor = Cursors.Arrow;
+                FlexibleMessageBox.Show(TaldaRa.Resouce.ValidationMessages.ErrorInUploadingDataToCRM, TaldaRa.Resouce.ValidationMessages.Error);
             }
             catch (Exception ex)
             {
@@ -774,7 +792,6 @@ namespace TaldaRa
                 this.isValidateSuccessful = false;
                 this.Cursor = Cursors.Arrow;
                 FlexibleMessageBox.Show(TaldaRa.Resouce.ValidationMessages.ErrorInUploadingDataToCRM, TaldaRa.Resouce.ValidationMessages.Error);
-                throw;
             }
         }
 
@@ -806,12 +823,17 @@ namespace TaldaRa
                 // its own path and name stay unchanged. That is why the doc.Save in the caller
                 // still saves to the original file.
                 IPF.Save(tempFile, false);
-                FileStream fs = new FileStream(tempFile.ToString(), FileMode.Open, FileAccess.ReadWrite);
-                UtilityHelper.LogMessage(FMAuditAddInService.UploadFileToBlob(fileName, fs, accessToken).ToString());
+                using (FileStream fs = new FileStream(tempFile.ToString(), FileMode.Open, FileAccess.ReadWrite))
+                {
+                    UtilityHelper.LogMessage(FMAuditAddInService.UploadFileToBlob(fileName, fs, accessToken).ToString());
+                }
+                File.Delete(tempFile);
             }
             catch (Exception ex)
             {
                 UtilityHelper.LogException(ex);
+                // A failed file upload reaches the caller's catch, so the audit is not shown as closed.
+                throw;
             }
         }
 
@@ -995,7 +1017,7 @@ namespace TaldaRa
                 }
                 catch (MsalException msalex)
                 {
-                    UtilityHelper.LogException(ex);
+                    UtilityHelper.LogException(msalex);
                     FlexibleMessageBox.Show($"Error Acquiring Token:{Environment.NewLine}{msalex}");
                 }
             }
@@ -1552,6 +1574,8 @@ namespace TaldaRa
                                       .WithPrompt(Prompt.SelectAccount)
                                       .WithB2CAuthority(AuthorityResetPassword)
                                       .ExecuteAsync();
+                        this.DisplayUserInfo(authResult);
+                        this.UpdateSignInState(true);
                         return;
                     }
                     else
@@ -1600,7 +1624,7 @@ namespace TaldaRa
         {
             var controlLogMessage = String.Format("{0} {1}", level, message);
             var formattedLogMessage = new StringBuilder();
-            formattedLogMessage.Append(controlLogMessage);
+            formattedLogMessage.AppendLine(controlLogMessage);
             // Entries are appended to "<assembly path>.msalLogs.txt" next to the add-in assembly.
             File.AppendAllText(@System.Reflection.Assembly.GetExecutingAssembly().Location + ".msalLogs.txt", formattedLogMessage.ToString());
             formattedLogMessage.Clear();
@@ -1935,6 +1959,7 @@ namespace TaldaRa
                     width = newWidth;
                 }
             }
+            g.Dispose();
 
             cb.DropDownWidth = width;
         }
@@ -2231,10 +2256,15 @@ namespace TaldaRa
                 // AutoSize labels change width with their text, so the rounded region is rebuilt
                 // after every update. It uses a 15-pixel corner ellipse and 2 extra pixels of
                 // width.
-                System.Drawing.Region rgn = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(0, 0, lblDocMode.Width + 2, lblDocMode.Height, 15, 15));
+                // FromHrgn copies the native region, which is then deleted.
+                IntPtr hrgn = CreateRoundRectRgn(0, 0, lblDocMode.Width + 2, lblDocMode.Height, 15, 15);
+                System.Drawing.Region rgn = System.Drawing.Region.FromHrgn(hrgn);
+                DeleteObject(hrgn);
                 lblDocMode.Region = rgn;
 
-                System.Drawing.Region rgn2 = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(0, 0, lblAuditStatus.Width + 2, lblAuditStatus.Height, 15, 15));
+                IntPtr hrgn2 = CreateRoundRectRgn(0, 0, lblAuditStatus.Width + 2, lblAuditStatus.Height, 15, 15);
+                System.Drawing.Region rgn2 = System.Drawing.Region.FromHrgn(hrgn2);
+                DeleteObject(hrgn2);
                 lblAuditStatus.Region = rgn2;
             }
             catch (Exception ex)

@@ -142,6 +142,13 @@ namespace Microsoft.Identity.Client
             {
                 this.Log(LogLevel.Info, "AcquireTokenInteractive: showing the sign-in window");
                 name = WebBrowserHelper.AskForName(parent as IWin32Window, policy, account?.Username);
+                if (name == WebBrowserHelper.ForgotPassword)
+                {
+                    // B2C ends the sign-in with this error code; the app then starts the reset-password policy.
+                    this.Log(LogLevel.Warning, "AcquireTokenInteractive: the user chose to reset the password");
+                    throw new MsalException("access_denied", "AADB2C90118: The user has forgotten their password.");
+                }
+
                 if (string.IsNullOrWhiteSpace(name))
                 {
                     this.Log(LogLevel.Warning, "AcquireTokenInteractive: the user canceled the sign-in");

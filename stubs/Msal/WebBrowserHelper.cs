@@ -17,6 +17,11 @@ namespace Utilities.Web.WebBrowserHelper
         /// </summary>
         public static Func<string> TestAnswer;
 
+        /// <summary>
+        /// The sign-in window's answer when "Forgot password?" is clicked.
+        /// </summary>
+        public const string ForgotPassword = "\u0001forgot-password";
+
         private static readonly string SessionFilePath = Assembly.GetExecutingAssembly().Location + ".browsersession.txt";
 
         /// <summary>
@@ -41,7 +46,7 @@ namespace Utilities.Web.WebBrowserHelper
         }
 
         /// <summary>
-        /// Shows the sign-in window and returns the name typed, or null on Cancel.
+        /// Shows the sign-in window and returns the name typed, ForgotPassword, or null on Cancel.
         /// </summary>
         internal static string AskForName(IWin32Window parent, string policy, string hint)
         {
@@ -56,6 +61,7 @@ namespace Utilities.Web.WebBrowserHelper
             using (var txtName = new TextBox())
             using (var btnOk = new Button())
             using (var btnCancel = new Button())
+            using (var lnkForgot = new LinkLabel())
             {
                 form.Text = $"Sign in ({policy})";
                 form.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -75,14 +81,17 @@ namespace Utilities.Web.WebBrowserHelper
                 btnCancel.Text = "Cancel";
                 btnCancel.DialogResult = DialogResult.Cancel;
                 btnCancel.SetBounds(213, 72, 75, 26);
-                form.Controls.AddRange(new Control[] { label, txtName, btnOk, btnCancel });
+                lnkForgot.Text = "Forgot password?";
+                lnkForgot.SetBounds(12, 78, 118, 20);
+                lnkForgot.LinkClicked += (s, e) => form.DialogResult = DialogResult.Retry;
+                form.Controls.AddRange(new Control[] { label, txtName, btnOk, btnCancel, lnkForgot });
                 form.AcceptButton = btnOk;
                 form.CancelButton = btnCancel;
 
                 Form owner = (parent as Control)?.FindForm();
                 form.StartPosition = owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
                 var result = owner != null ? form.ShowDialog(owner) : form.ShowDialog();
-                return result == DialogResult.OK ? txtName.Text : null;
+                return result == DialogResult.Retry ? ForgotPassword : result == DialogResult.OK ? txtName.Text : null;
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FSCVSTOAuditDocument;
@@ -76,7 +77,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Fetch_WithAnAreaUnitOfZeroLeavesEveryValueAsFetched()
+        public void Fetch_WithAnAreaUnitOfZeroLeavesTheAreasAndConvertsTheRest()
         {
             Session.Run(
                 s =>
@@ -84,11 +85,53 @@ namespace TaldaRa.Tests
                     s.Fetch();
                     Assert.Equal(M.DataFetchedSuccessfully, s.Messages.Last());
                     Assert.Equal("617.5", s.Value("2798014571"));
-                    Assert.Equal("500", Session.Value(s.Tagged("MuRmuTotalArea")[0]));
-                    Assert.Equal("1500", Session.Value(s.Tagged("MuRmuAAC")[0]));
-                    Assert.Equal("24.9384512", Session.Value(s.Tagged("CentroidLongitude")[0]));
+                    Assert.Equal("500.0", Session.Value(s.Tagged("MuRmuTotalArea")[0]));
+                    Assert.Equal("1000", Session.Value(s.Tagged("MuRmuAAC")[0]));
+                    Assert.Equal("24.9385", Session.Value(s.Tagged("CentroidLongitude")[0]));
                 },
                 doc => Control(doc, "ConverterArea")["Text"] = "0");
+        }
+
+        /// <summary>
+        /// A template without the licence code control: the fill fails after the tag is written.
+        /// </summary>
+        [Fact]
+        public void Fetch_ThatFailsPutsBackRevisionsOnlyAndTracking()
+        {
+            Session.Run(
+                s =>
+                {
+                    s.Fetch();
+                    Assert.Equal(M.ErrorFetchingDataFromDB, s.Messages.Last());
+                    Assert.Equal(WdProtectionType.wdAllowOnlyRevisions, s.Doc.ProtectionType);
+                    Assert.True(s.Doc.TrackRevisions);
+                },
+                doc =>
+                {
+                    doc["ProtectionType"] = "wdAllowOnlyRevisions";
+                    doc["TrackRevisions"] = true;
+                    doc["Password"] = Session.Password;
+                    Control(doc, "LicenseCode").Remove();
+                });
+        }
+
+        [Fact]
+        public void Upload_ThatFailsShowsTheErrorAndLeavesTheAuditOpen()
+        {
+            foreach (string folder in new[] { "audits", "files" })
+            {
+                Session.Run(s =>
+                {
+                    s.Click("btnB2CSignIn");
+                    s.Fetch();
+                    s.Click("btnValidate");
+                    Block(s.StoreDir, folder);    // the server cannot store the audit, or the document file
+                    s.Click("btnUploadData");
+                    Assert.Equal(M.ErrorInUploadingDataToCRM, s.Messages.Last());
+                    Assert.Equal(M.Open, s.Label("lblAuditStatus"));
+                    Assert.False(s.Enabled("btnSubmitErrataRequest"));
+                });
+            }
         }
 
         [Fact]
@@ -166,6 +209,13 @@ namespace TaldaRa.Tests
                 Assert.Equal(M.ValidationSuccessful + Environment.NewLine + (changed ? M.DateOfReportChanged : string.Empty), s.Messages.Last());
                 Assert.Equal(Today, s.Value("3825830296"));
             });
+        }
+
+        /// <summary>Puts a file in place of a folder of the server's store.</summary>
+        private static void Block(string storeDir, string folder)
+        {
+            Directory.Delete(Path.Combine(storeDir, folder), true);
+            File.WriteAllText(Path.Combine(storeDir, folder), string.Empty);
         }
 
         private static JToken Control(JObject doc, string tag) => doc.SelectTokens("$..ContentControls[*]").First(c => (string)c["Tag"] == tag);

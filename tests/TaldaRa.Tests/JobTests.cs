@@ -165,6 +165,16 @@ namespace TaldaRa.Tests
                 Assert.Equal(M.ToSignOutCloseDocument, s.Label("lblSignOut"));
                 Assert.True(File.Exists(TokenCacheHelper.CacheFilePath));
             });
+
+            // "Forgot password?" on the sign-in page: the reset-password flow signs the user in.
+            Session.Run(s =>
+            {
+                var answers = new Queue<string>(new[] { WebBrowserHelper.ForgotPassword, "Bob" });
+                WebBrowserHelper.TestAnswer = answers.Dequeue;
+                s.Click("btnB2CSignIn");
+                Assert.Equal("Welcome, Bob!", s.Label("lblUserName"));
+                Assert.False(s.Enabled("btnB2CSignIn"));
+            });
         }
 
         [Fact]

@@ -328,7 +328,7 @@ namespace TaldaRa.Service
             // not an object.
             StringContent dataToPostObjConStr = new StringContent((JsonConvert.SerializeObject(data)), Encoding.UTF8, "application/json");
 
-            HttpResponseMessage httpResponse = PostData("/Audit/GetOpenAuditsForLoggedInUser", dataToPostObjConStr, accessToken);
+            HttpResponseMessage httpResponse = PostData(uri, dataToPostObjConStr, accessToken);
 
             var sampleResult = httpResponse.Content.ReadAsStringAsync().Result.Replace("\"", "");
 
