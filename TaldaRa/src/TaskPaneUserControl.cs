@@ -441,17 +441,17 @@ namespace TaldaRa
             var lstMURMU = ThisAddIn.lstConentControl.Where(x => x.Tag == ThisAddIn.lstMURMUAreaTags[0]).ToList();
             foreach (var mu in lstMURMU)
             {
-                var repeatSex = ThisAddIn.GetCurrentRowInRepeatingSectionTable(mu.ID, 24, "mirinia_mu_rmu");
+                var murmuRow = ThisAddIn.GetCurrentRowInRepeatingSectionTable(mu.ID, 24, "mirinia_mu_rmu");
                 // The row list is read by position: indices 6, 8, 10, 12, 14 and 16 are summed
                 // into index 18. For example, 10 + 20 + 0 + 5 + 0 + 0 writes 35.
-                var tot = UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(repeatSex[6].ContentControlID)) +
-                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(repeatSex[8].ContentControlID)) +
-                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(repeatSex[10].ContentControlID)) +
-                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(repeatSex[12].ContentControlID)) +
-                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(repeatSex[14].ContentControlID)) +
-                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(repeatSex[16].ContentControlID));
+                var tot = UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(murmuRow[6].ContentControlID)) +
+                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(murmuRow[8].ContentControlID)) +
+                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(murmuRow[10].ContentControlID)) +
+                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(murmuRow[12].ContentControlID)) +
+                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(murmuRow[14].ContentControlID)) +
+                                       UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(murmuRow[16].ContentControlID));
 
-                var totalAreaControl = ThisAddIn.GetContentControlByID(repeatSex[18].ContentControlID);
+                var totalAreaControl = ThisAddIn.GetContentControlByID(murmuRow[18].ContentControlID);
                 // The total control ends up locked whatever its state was before.
                 totalAreaControl.LockContents = false;
                 totalAreaControl.Range.Text = tot.ToString();
@@ -661,18 +661,17 @@ namespace TaldaRa
 
                 // Validation runs again with fromUploadData true. This refreshes the date of
                 // report and, if it changed, warns from inside SetDateOfReport.
-                bool msgValidation = ValidateAuditDocument(ThisAddIn.lstConentControl, true);
+                bool isValid = ValidateAuditDocument(ThisAddIn.lstConentControl, true);
                 UtilityHelper.LogMessage($"Validation completed");
-                if (!msgValidation)
+                if (!isValid)
                 {
                     this.Cursor = Cursors.Arrow;
                     return;
                 }
 
                 this.SetText(lblProgress, TaldaRa.Resouce.ValidationMessages.UploadDataOperationInProgress);
-                // This is the document model list, despite the variable name.
-                List<ContentControl> lstCCModelsInCRM = ThisAddIn.lstContentControlModelInDocument;
-                if (!lstCCModelsInCRM.Any())
+                List<ContentControl> lstCCModelsInDocument = ThisAddIn.lstContentControlModelInDocument;
+                if (!lstCCModelsInDocument.Any())
                 {
                     FlexibleMessageBox.Show(TaldaRa.Resouce.ValidationMessages.AnErrorOccurred, TaldaRa.Resouce.ValidationMessages.ErrorOccurred);
                     this.SetText(lblProgress, string.Empty);
@@ -680,7 +679,7 @@ namespace TaldaRa
                 }
                 // The upload must always carry control 712001732. If its model is missing, one is
                 // built from the live control.
-                var uid = lstCCModelsInCRM.SingleOrDefault(x => x.ContentControlID == "712001732");
+                var uid = lstCCModelsInDocument.SingleOrDefault(x => x.ContentControlID == "712001732");
                 if (uid == null)
                 {
                     var control = ThisAddIn.GetContentControlByID("712001732");
@@ -692,7 +691,7 @@ namespace TaldaRa
                         ContentControlTitle = control.Title,
                         ContentControlValue = control.Range.Text.Trim(),
                     };
-                    lstCCModelsInCRM.Add(uid);
+                    lstCCModelsInDocument.Add(uid);
                 }
                 else
                 {
@@ -701,7 +700,7 @@ namespace TaldaRa
                     if (uid.ContentControlValue.Length > 2 || uid.ContentControlValue.Trim().Length == 0)
                     {
                         uid.ContentControlValue = ThisAddIn.GetContentControlValueByID("712001732");
-                        lstCCModelsInCRM.Single(x => x.ContentControlID == "712001732").ContentControlValue = uid.ContentControlValue;
+                        lstCCModelsInDocument.Single(x => x.ContentControlID == "712001732").ContentControlValue = uid.ContentControlValue;
                     }
                 }
 
@@ -714,7 +713,7 @@ namespace TaldaRa
                     return;
                 }
 
-                StringContent content = new StringContent(JsonConvert.SerializeObject(lstCCModelsInCRM), Encoding.UTF8, "application/json");
+                StringContent content = new StringContent(JsonConvert.SerializeObject(lstCCModelsInDocument), Encoding.UTF8, "application/json");
                 var accessToken = this.GetAccessToken();
                 var result = FMAuditAddInService.PostData("/Audit/UploadData?fromErrataSubmit=false&auditid=" + auditid, content, accessToken);
                 // An empty body, after the quotes are stripped, means success. Any other text is
@@ -2168,17 +2167,17 @@ namespace TaldaRa
             try
             {
                 SetText(lblProgress, TaldaRa.Resouce.ValidationMessages.FetchingOpenAuditsInProgress);
-                string cuCode = this.txtCB.Text;
+                string cbCode = this.txtCB.Text;
                 // The box masks input, so only emptiness is checked here.
-                if (string.IsNullOrEmpty(cuCode))
+                if (string.IsNullOrEmpty(cbCode))
                 {
                     FlexibleMessageBox.Show(TaldaRa.Resouce.ValidationMessages.EnterCBCode, TaldaRa.Resouce.ValidationMessages.Warning);
                     SetText(lblProgress, string.Empty);
                     return;
                 }
-                string csCode = string.Empty;
+                string accessToken = string.Empty;
 
-                var result = FMAuditAddInService.GetAllOpenAuditsForThisUser("/Audit/GetOpenAuditsForLoggedInUser?cbCode=", cuCode, csCode);
+                var result = FMAuditAddInService.GetAllOpenAuditsForThisUser("/Audit/GetOpenAuditsForLoggedInUser?cbCode=", cbCode, accessToken);
                 // A null result is reported as a wrong CB code.
                 if (result == null)
                 {
@@ -2249,8 +2248,8 @@ namespace TaldaRa
                 {
                     // The audit counts as open only when the tag is a bare GUID. The unfetched
                     // "Audit UID" tag therefore shows "no audit selected".
-                    var controlValue = Guid.TryParse(ThisAddIn.lstConentControl.FirstOrDefault(x => x.ID == "1423383371")?.Tag, out Guid guid);
-                    this.SetText(lblAuditStatus, controlValue ? TaldaRa.Resouce.ValidationMessages.Open : TaldaRa.Resouce.ValidationMessages.NoAuditSelected);
+                    bool hasAuditId = Guid.TryParse(ThisAddIn.lstConentControl.FirstOrDefault(x => x.ID == "1423383371")?.Tag, out _);
+                    this.SetText(lblAuditStatus, hasAuditId ? TaldaRa.Resouce.ValidationMessages.Open : TaldaRa.Resouce.ValidationMessages.NoAuditSelected);
                     lblAuditStatus.BackColor = System.Drawing.Color.Green;
                 }
                 // AutoSize labels change width with their text, so the rounded region is rebuilt

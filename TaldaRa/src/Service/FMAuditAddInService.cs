@@ -256,7 +256,7 @@ namespace TaldaRa.Service
             }
         }
 
-        public static HttpResponseMessage PostData(string uri, MultipartFormDataContent stringContent, string accessToken)
+        public static HttpResponseMessage PostData(string uri, MultipartFormDataContent formContent, string accessToken)
         {
             try
             {
@@ -271,7 +271,7 @@ namespace TaldaRa.Service
 
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-                HttpResponseMessage httpResponseMessage = client.PostAsync(webAPIBaseURL + "/" + uri, stringContent).Result;
+                HttpResponseMessage httpResponseMessage = client.PostAsync(webAPIBaseURL + "/" + uri, formContent).Result;
 
                 UtilityHelper.LogMessage("POST completed: " + webAPIBaseURL + "/" + uri);
                 return httpResponseMessage;
@@ -363,9 +363,9 @@ namespace TaldaRa.Service
                 // parsed as a list.
                 httpResponse.EnsureSuccessStatusCode();
 
-                List<ContentControl> POST = JsonConvert.DeserializeObject<List<ContentControl>>(httpResponse.Content.ReadAsStringAsync().Result);
+                List<ContentControl> lstContentControls = JsonConvert.DeserializeObject<List<ContentControl>>(httpResponse.Content.ReadAsStringAsync().Result);
 
-                return POST;
+                return lstContentControls;
             }
             catch (Exception ex)
             {
@@ -402,9 +402,9 @@ namespace TaldaRa.Service
                 // parsing.
                 httpResponse.EnsureSuccessStatusCode();
 
-                List<ContentControl> POST = JsonConvert.DeserializeObject<List<ContentControl>>(httpResponse.Content.ReadAsStringAsync().Result);
+                List<ContentControl> lstContentControls = JsonConvert.DeserializeObject<List<ContentControl>>(httpResponse.Content.ReadAsStringAsync().Result);
 
-                return POST;
+                return lstContentControls;
             }
             catch (Exception ex)
             {
