@@ -176,7 +176,7 @@ namespace TaldaRa
                 // Keys are built in btnTick_Click as "{AuditId}_{Start}_{End}_{Lang}_{License}",
                 // so part 0 is the audit id. For example, "A1_S_E_EN_L1" gives "A1". No part may
                 // contain '_', or the indexes shift.
-                var auditid = this.selectedKey.Split('_')[0].ToString();
+                var auditid = this.selectedKey.Split('_')[0];
 
                 // A key whose audit part is empty, such as one starting with '_', is treated as no
                 // selection.
@@ -327,9 +327,9 @@ namespace TaldaRa
                 if (CControl != null)
                 {
                     var lockCtrl = CControl.LockContents;
-                    // This evaluates to false whether or not the control was locked, so the text
-                    // can always be cleared. The original lock state is put back right after.
-                    CControl.LockContents = lockCtrl ? false : lockCtrl;
+                    // The lock is lifted whether or not it was set, so the text can always be
+                    // cleared. The original lock state is put back right after.
+                    CControl.LockContents = false;
                     CControl.Range.Text = string.Empty;
                     CControl.LockContents = lockCtrl;
                 }
@@ -523,7 +523,7 @@ namespace TaldaRa
             List<IGrouping<string, ContentControl>> distinctRepeatingContols = filterList.GroupBy(o => o.ParentRepeatingSectionControlID).ToList();
             foreach (IGrouping<string, ContentControl> item in distinctRepeatingContols)
             {
-                if (item.ToList().Count > 0)
+                if (item.Any())
                 {
                     try
                     {
@@ -813,16 +813,14 @@ namespace TaldaRa
                                                         ThisAddIn.auditStartDate.ToString("ddMMyyyy"));
 
                 //Get Stream from Word
-                System.Runtime.InteropServices.ComTypes.IPersistFile IPF;
-
-                IPF = (System.Runtime.InteropServices.ComTypes.IPersistFile)acDoc;
+                System.Runtime.InteropServices.ComTypes.IPersistFile IPF = (System.Runtime.InteropServices.ComTypes.IPersistFile)acDoc;
                 // GetTempFileName creates an empty file, which the save then overwrites.
                 string tempFile = System.IO.Path.GetTempFileName();
                 // With fRemember false, the document is written to the temp file as a copy, and
                 // its own path and name stay unchanged. That is why the doc.Save in the caller
                 // still saves to the original file.
                 IPF.Save(tempFile, false);
-                using (FileStream fs = new FileStream(tempFile.ToString(), FileMode.Open, FileAccess.ReadWrite))
+                using (FileStream fs = new FileStream(tempFile, FileMode.Open, FileAccess.ReadWrite))
                 {
                     UtilityHelper.LogMessage(FMAuditAddInService.UploadFileToBlob(fileName, fs, accessToken).ToString());
                 }
@@ -1133,9 +1131,9 @@ namespace TaldaRa
                 {
                     foreach (Microsoft.Office.Interop.Word.ContentControl control in lstTrackedControls)
                     {
-                        if (!lstTrackedControlModels.Any(o => o.ContentControlID == control.ID.ToString()))
+                        if (!lstTrackedControlModels.Any(o => o.ContentControlID == control.ID))
                         {
-                            var controlModelInDocument = ThisAddIn.lstContentControlModelInDocument.Where(o => o.ContentControlID == control.ID.ToString()).FirstOrDefault();
+                            var controlModelInDocument = ThisAddIn.lstContentControlModelInDocument.Where(o => o.ContentControlID == control.ID).FirstOrDefault();
                             if (controlModelInDocument != null)
                             {
                                 // A change anywhere in a repeating entity sends every model of
@@ -1502,7 +1500,7 @@ namespace TaldaRa
 
                 foreach (var item in childRepeatedSections)
                 {
-                    if (maxRepeat != item.ToList().Count)
+                    if (maxRepeat != item.Count())
                     {
                         lstMissingControls.Add(item.FirstOrDefault());
                     }
@@ -1537,14 +1535,14 @@ namespace TaldaRa
                 // account is passed to MSAL as a hint.
                 if (accounts?.FirstOrDefault() == null)
                 {
-                    authResult = await ((PublicClientApplication)this.b2CPublicClientApp)
+                    authResult = await this.b2CPublicClientApp
                                            .AcquireTokenInteractive(b2CApiScopes)
                                            .WithParentActivityOrWindow(this)
                                            .ExecuteAsync();
                 }
                 else
                 {
-                    authResult = await ((PublicClientApplication)this.b2CPublicClientApp)
+                    authResult = await this.b2CPublicClientApp
                                           .AcquireTokenInteractive(b2CApiScopes)
                                           .WithParentActivityOrWindow(this)
                                           .WithAccount(accounts.FirstOrDefault())
@@ -1567,7 +1565,7 @@ namespace TaldaRa
                     // the reset-password authority.
                     if (ex.Message.Contains("AADB2C90118"))
                     {
-                        authResult = await ((PublicClientApplication)this.b2CPublicClientApp)
+                        authResult = await this.b2CPublicClientApp
                                       .AcquireTokenInteractive(b2CApiScopes)
                                       .WithParentActivityOrWindow(this)
                                       .WithPrompt(Prompt.SelectAccount)
@@ -1625,7 +1623,7 @@ namespace TaldaRa
             var formattedLogMessage = new StringBuilder();
             formattedLogMessage.AppendLine(controlLogMessage);
             // Entries are appended to "<assembly path>.msalLogs.txt" next to the add-in assembly.
-            File.AppendAllText(@System.Reflection.Assembly.GetExecutingAssembly().Location + ".msalLogs.txt", formattedLogMessage.ToString());
+            File.AppendAllText(System.Reflection.Assembly.GetExecutingAssembly().Location + ".msalLogs.txt", formattedLogMessage.ToString());
             formattedLogMessage.Clear();
         }
 
@@ -1914,7 +1912,7 @@ namespace TaldaRa
                 // still leaves its key selected. The fetch guards against that separately.
                 selectedKey = ((KeyValuePair<string, string>)cb.SelectedItem).Key;
                 // Part 4 is the licence code. The placeholder's licence text contains "Select".
-                if (selectedKey.Split('_')[4].ToString().Contains("Select"))
+                if (selectedKey.Split('_')[4].Contains("Select"))
                 {
                     return;
                 }
@@ -1948,7 +1946,7 @@ namespace TaldaRa
                 ? SystemInformation.VerticalScrollBarWidth : 0;
 
             // looping through each item and getting the max width...and finally set to the DropDownWidth.
-            foreach (KeyValuePair<string, string> s in ((ComboBox)sender).Items)
+            foreach (KeyValuePair<string, string> s in cb.Items)
             {
                 var newWidth = (int)g.MeasureString(s.Value, font).Width
                                         + vertScrollBarWidth;
@@ -1986,9 +1984,9 @@ namespace TaldaRa
                         // fills the n-th document model with the same tag.
                         List<IGrouping<string, ContentControl>> grouped = lstCCriteria.GroupBy(o => o.UniqueFieldValue).ToList();
                         List<ContentControl> itineraryControls = ThisAddIn.lstContentControlModelInDocument.Where(o => o.EntityName == "mirinia_audititenary").ToList();
-                        for (int itr = 0; itr < grouped.ToList().Count; itr++)
+                        for (int itr = 0; itr < grouped.Count; itr++)
                         {
-                            foreach (var item in grouped.ToList()[itr].ToList())
+                            foreach (var item in grouped[itr])
                             {
                                 List<ContentControl> lstWithSameTag = itineraryControls.Where(o => o.ContentControlTag == item.ContentControlTag).ToList();
                                 if (lstWithSameTag != null && lstWithSameTag.Count > 0)
@@ -2043,11 +2041,11 @@ namespace TaldaRa
                         var diffSections = lstCCriteria.GroupBy(o => o.EntityName).ToList();
                         foreach (var entity in diffSections)
                         {
-                            List<IGrouping<string, ContentControl>> grouped = entity.ToList().GroupBy(o => o.UniqueFieldValue).ToList();
+                            List<IGrouping<string, ContentControl>> grouped = entity.GroupBy(o => o.UniqueFieldValue).ToList();
                             List<ContentControl> lstWithCurrentTag = ThisAddIn.lstContentControlModelInDocument.Where(o => o.EntityName == entity.Key).ToList();
-                            for (int itr = 0; itr < grouped.ToList().Count; itr++)
+                            for (int itr = 0; itr < grouped.Count; itr++)
                             {
-                                foreach (var item in grouped.ToList()[itr].ToList())
+                                foreach (var item in grouped[itr])
                                 {
                                     List<ContentControl> lstWithSameTag = lstWithCurrentTag.Where(o => o.ContentControlTag == item.ContentControlTag).ToList();
                                     if (lstWithSameTag != null && lstWithSameTag.Count > 0)
@@ -2189,10 +2187,9 @@ namespace TaldaRa
                 // The placeholder goes first. Only its LicenseCode is set, and its text is what
                 // the selection handler checks for.
                 result.Insert(0, new AuditFMCHModel() { LicenseCode = " - Select an audit -" });
-                Dictionary<string, string> dict = new Dictionary<string, string>();
                 // Duplicate keys make ToDictionary throw. The catch below reports this as a failed
                 // fetch.
-                dict = result.ToDictionary(c => $"{c.AuditId}_{c.AuditStartDate}_{c.AuditEndDate}_{c.LanguageCode}_{c.LicenseCode}"
+                Dictionary<string, string> dict = result.ToDictionary(c => $"{c.AuditId}_{c.AuditStartDate}_{c.AuditEndDate}_{c.LanguageCode}_{c.LicenseCode}"
                    , c => c.LicenseCode + " - " + c.FMCHName);
                 SetComboBox(comboBoxOpenAudits, dict);
                 // A count of 1 means only the placeholder is in the list.

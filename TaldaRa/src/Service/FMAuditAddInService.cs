@@ -209,7 +209,7 @@ namespace TaldaRa.Service
 
                 // The body must be a JSON string literal. A body that is a JSON object or array
                 // makes deserialization throw. This call sends no bearer token.
-                return JsonConvert.DeserializeObject<string>(httpResponseMessage.Content.ReadAsStringAsync().Result); ;
+                return JsonConvert.DeserializeObject<string>(httpResponseMessage.Content.ReadAsStringAsync().Result);
             }
             catch (TaskCanceledException tx)
             {
@@ -326,11 +326,9 @@ namespace TaldaRa.Service
         {
             // data is serialized as a JSON string, so the request body is a quoted string literal,
             // not an object.
-            StringContent dataToPostObjConStr = new StringContent((JsonConvert.SerializeObject(data)), Encoding.UTF8, "application/json");
+            StringContent dataToPostObjConStr = new StringContent(JsonConvert.SerializeObject(data), Encoding.UTF8, "application/json");
 
             HttpResponseMessage httpResponse = PostData(uri, dataToPostObjConStr, accessToken);
-
-            var sampleResult = httpResponse.Content.ReadAsStringAsync().Result.Replace("\"", "");
 
             // The response status is not checked here. A non-JSON error body makes deserialization
             // throw.
