@@ -1,10 +1,12 @@
 using active_directory_b2c_wpf;
 using RenreVio.Common;
 using RenreVio.Common.Entities.DataModels;
+using RenreVio.Common.Entities.Enum;
 using RenreVioWebAPI.ViewModels;
 using FSCVSTOAuditDocument;
 using TaldaRa.Resouce;
 using TaldaRa.Service;
+using TaldaRa.Utility;
 using JR.Utils.GUI.Forms;
 using Microsoft.Identity.Client;
 using Microsoft.Office.Interop.Word;
@@ -267,8 +269,8 @@ namespace TaldaRa
 
                     // Writing the audit id into this tag is what GetAuditUID reads. It also makes
                     // later fetch attempts stop at the check at the top.
-                    ThisAddIn.lstConentControl.FirstOrDefault(x => x.ID == "1423383371").Tag = auditid;
-                    ThisAddIn.lstConentControl.FirstOrDefault(x => x.ID == "2361154731").LockContents = true;
+                    ThisAddIn.lstConentControl.FirstOrDefault(x => x.ID == Constants.auditUIDContentControlID).Tag = auditid;
+                    ThisAddIn.lstConentControl.FirstOrDefault(x => x.ID == Constants.fscLicenseCodeContentControlID).LockContents = true;
 
                     // The tag and lock edits above are made while the document is unprotected.
                     // Protection goes back on only after them.
@@ -309,7 +311,7 @@ namespace TaldaRa
         private void AssingValuesToMissingFields(List<ContentControl> lstContentControlsFromAPI)
         {
             List<ContentControl> lstContentControlsMissingInDB =
-            ThisAddIn.lstContentControlModelInCRM.Where(o => o.SectionHeadingID == 1 || o.SectionHeadingID == 2).ToList();
+            ThisAddIn.lstContentControlModelInCRM.Where(o => o.SectionHeadingID == (int)SectionsEnum.CH || o.SectionHeadingID == (int)SectionsEnum.CB).ToList();
 
             Microsoft.Office.Interop.Word.Document document = Globals.ThisAddIn.Application.ActiveDocument;
             bool isEnabled = document.TrackRevisions;
@@ -345,9 +347,9 @@ namespace TaldaRa
         {
             try
             {
-                decimal uomValue = UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID("1912893310"));//mirinia_uomofareaid
-                List<string> areaControls = new List<string> { "821079417", "3825907693", "2798014571" };
-                List<string> areaTags = new List<string> { "PesticideAppliedArea", "HCVArea", "gmlforestarea" };
+                decimal uomValue = UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(Constants.introductionFromUnitOfArea));//mirinia_uomofareaid
+                List<string> areaControls = new List<string> { Constants.excludedAreaFromScope, Constants.fmeOverlappingCertifiedAreaControlID, Constants.fmeTotalAreaUnderEvaluationControlID };
+                List<string> areaTags = new List<string> { Constants.pesticideAppliedAreaTag, Constants.hcvAreaTag, Constants.gmlForestAreaTag };
                 areaTags.AddRange(ThisAddIn.lstMURMUAreaTags);
 
                 List<Microsoft.Office.Interop.Word.ContentControl> lstAreaControls = ThisAddIn.lstConentControl.Where(o => areaControls.Contains(o.ID)).ToList();
@@ -365,7 +367,7 @@ namespace TaldaRa
 
                     // Centroid coordinates are not divided. They still reach
                     // UpdateContentControlValue below, which rounds them to 4 decimals.
-                    if (o.Tag != "CentroidLongitude" && o.Tag != "CentroidLatitude" && uomValue != 0)
+                    if (o.Tag != Constants.murmuCendroidLongitudeControlTag && o.Tag != Constants.murmuCendroidLatitudeControlTag && uomValue != 0)
                     {
                         // Each stored area is divided by the unit value. A value of 250 with a
                         // unit value of 2.5 becomes 100. An empty or 0 unit value leaves the
@@ -395,8 +397,8 @@ namespace TaldaRa
 
         private void UnitConvertForVolumeAndWeightControValues()
         {
-            decimal uomValueVolumne = UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID("3041469309")); //mirinia_uomofvolume
-            decimal uomValueWeight = UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID("3133893564"));//mirinia_uomofweight
+            decimal uomValueVolumne = UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(Constants.introductionFromUnitOfVolume)); //mirinia_uomofvolume
+            decimal uomValueWeight = UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(Constants.introductionFromUnitOfWeight));//mirinia_uomofweight
             List<string> volumeTagsAndIds = new List<string> { "2033688716", "610779470" };
             volumeTagsAndIds.AddRange(ThisAddIn.lstMURMUVolumeTags);
             volumeTagsAndIds.AddRange(ThisAddIn.lstMainCommercialVolumeTags);
@@ -404,7 +406,7 @@ namespace TaldaRa
             List<Microsoft.Office.Interop.Word.ContentControl> lstVolumeControls = ThisAddIn.lstConentControl.Where(o => volumeTagsAndIds.Contains(o.ID)).ToList();
             // NTFPCurrentAnnualHarvest is matched only by this extra condition. It is therefore
             // the one control that falls to the weight unit in the choice below.
-            lstVolumeControls.AddRange(ThisAddIn.lstConentControl.Where(o => volumeTagsAndIds.Contains(o.Tag) || o.Tag == "NTFPCurrentAnnualHarvest").ToList());
+            lstVolumeControls.AddRange(ThisAddIn.lstConentControl.Where(o => volumeTagsAndIds.Contains(o.Tag) || o.Tag == Constants.NTFPCurrentAnnualHarvest).ToList());
 
             lstVolumeControls.ForEach(o =>
             {
@@ -441,7 +443,7 @@ namespace TaldaRa
             var lstMURMU = ThisAddIn.lstConentControl.Where(x => x.Tag == ThisAddIn.lstMURMUAreaTags[0]).ToList();
             foreach (var mu in lstMURMU)
             {
-                var murmuRow = ThisAddIn.GetCurrentRowInRepeatingSectionTable(mu.ID, 24, "mirinia_mu_rmu");
+                var murmuRow = ThisAddIn.GetCurrentRowInRepeatingSectionTable(mu.ID, (int)FieldCountInRepeatingSections.fsc_mu_rmu, "mirinia_mu_rmu");
                 // The row list is read by position: indices 6, 8, 10, 12, 14 and 16 are summed
                 // into index 18. For example, 10 + 20 + 0 + 5 + 0 + 0 writes 35.
                 var tot = UtilityHelper.ToDecimal(ThisAddIn.GetContentControlValueByID(murmuRow[6].ContentControlID)) +
@@ -483,7 +485,7 @@ namespace TaldaRa
                     // separators, so "-3" or "1,234.5" fail and the text is left untouched.
                     if (decimal.TryParse(control.Range.Text.Replace(",", "."), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out dec))
                     {
-                        if (controlModel.ContentControlTag == "CentroidLongitude" || controlModel.ContentControlTag == "CentroidLatitude")
+                        if (controlModel.ContentControlTag == Constants.murmuCendroidLongitudeControlTag || controlModel.ContentControlTag == Constants.murmuCendroidLatitudeControlTag)
                         {
                             // Coordinates keep 4 decimals: 45.123456 becomes 45.1235.
                             control.Range.Text = controlModel.ContentControlValue = Math.Round(dec, 4).ToString();
@@ -677,12 +679,12 @@ namespace TaldaRa
                     this.SetText(lblProgress, string.Empty);
                     return;
                 }
-                // The upload must always carry control 712001732. If its model is missing, one is
+                // The upload must always carry the language control. If its model is missing, one is
                 // built from the live control.
-                var uid = lstCCModelsInDocument.SingleOrDefault(x => x.ContentControlID == "712001732");
+                var uid = lstCCModelsInDocument.SingleOrDefault(x => x.ContentControlID == Constants.auditLanguageContentControlID);
                 if (uid == null)
                 {
-                    var control = ThisAddIn.GetContentControlByID("712001732");
+                    var control = ThisAddIn.GetContentControlByID(Constants.auditLanguageContentControlID);
                     uid = new ContentControl
                     {
                         ContentControlID = control.ID,
@@ -699,8 +701,8 @@ namespace TaldaRa
                     // document's current value. A 2-character value such as "EN" is kept.
                     if (uid.ContentControlValue.Length > 2 || uid.ContentControlValue.Trim().Length == 0)
                     {
-                        uid.ContentControlValue = ThisAddIn.GetContentControlValueByID("712001732");
-                        lstCCModelsInDocument.Single(x => x.ContentControlID == "712001732").ContentControlValue = uid.ContentControlValue;
+                        uid.ContentControlValue = ThisAddIn.GetContentControlValueByID(Constants.auditLanguageContentControlID);
+                        lstCCModelsInDocument.Single(x => x.ContentControlID == Constants.auditLanguageContentControlID).ContentControlValue = uid.ContentControlValue;
                     }
                 }
 
@@ -799,7 +801,7 @@ namespace TaldaRa
             // The tag holds "Audit UID" until a fetch replaces it with the bare audit id, so an
             // empty result means no fetch has been done yet. The control must exist:
             // FirstOrDefault returning null throws on .Tag.
-            return ThisAddIn.lstConentControl.Where(x => x.ID == "1423383371").FirstOrDefault().Tag?.Replace("Audit UID", "");
+            return ThisAddIn.lstConentControl.Where(x => x.ID == Constants.auditUIDContentControlID).FirstOrDefault().Tag?.Replace("Audit UID", "");
         }
 
         private void UploadFileToBlob(Microsoft.Office.Interop.Word.Document acDoc, string accessToken)
@@ -874,43 +876,43 @@ namespace TaldaRa
                             #region BELOW CONTROLS / SECTIONS SHOULD BE PASSED IRRESPECTIVE OF USER HAS MADE ANY CHANGES OR NOT.
 
                             //Always send these section controls
-                            if (!lstControlModels.Any(x => x.ContentControlID == "2361154731"))
+                            if (!lstControlModels.Any(x => x.ContentControlID == Constants.fscLicenseCodeContentControlID))
                             {
-                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == "2361154731"));
+                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.fscLicenseCodeContentControlID));
                             }
-                            if (!lstControlModels.Any(x => x.ContentControlID == "1912893310"))
+                            if (!lstControlModels.Any(x => x.ContentControlID == Constants.introductionFromUnitOfArea))
                             {
-                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == "1912893310"));
+                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.introductionFromUnitOfArea));
                             }
-                            if (!lstControlModels.Any(x => x.ContentControlID == "3041469309"))
+                            if (!lstControlModels.Any(x => x.ContentControlID == Constants.introductionFromUnitOfVolume))
                             {
-                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == "3041469309"));
+                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.introductionFromUnitOfVolume));
                             }
-                            if (!lstControlModels.Any(x => x.ContentControlID == "2422901587"))
+                            if (!lstControlModels.Any(x => x.ContentControlID == Constants.introductionFromUnitOfPesticide))
                             {
-                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == "2422901587"));
+                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.introductionFromUnitOfPesticide));
                             }
-                            if (!lstControlModels.Any(x => x.ContentControlID == "3133893564"))
+                            if (!lstControlModels.Any(x => x.ContentControlID == Constants.introductionFromUnitOfWeight))
                             {
-                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == "3133893564"));
+                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.introductionFromUnitOfWeight));
                             }
-                            // Control 3825830296 is the one SetDateOfReport rewrites, and it is
+                            // The date of report is the control SetDateOfReport rewrites, and it is
                             // never sent with errata.
-                            if (lstControlModels.Any(x => x.ContentControlID == "3825830296"))
+                            if (lstControlModels.Any(x => x.ContentControlID == Constants.dateOfReport))
                             {
-                                lstControlModels.RemoveAll(o => o.ContentControlID == "3825830296");
+                                lstControlModels.RemoveAll(o => o.ContentControlID == Constants.dateOfReport);
                             }
-                            if (!lstControlModels.Any(x => x.ContentControlID == "3503528592"))
+                            if (!lstControlModels.Any(x => x.ContentControlID == Constants.fmeChangeOfScopeSincePrevAudit))
                             {
-                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == "3503528592"));
+                                lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.fmeChangeOfScopeSincePrevAudit));
                             }
                             //Modify uid and append
-                            var inCRM = ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == "712001732");
+                            var inCRM = ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.auditLanguageContentControlID);
                             // Same rule as upload: a value longer than 2 characters, or an empty
                             // one, is refreshed from the document before it is appended.
                             if (inCRM.ContentControlValue.Length > 2 || inCRM.ContentControlValue.Length == 0)
                             {
-                                inCRM.ContentControlValue = ThisAddIn.GetContentControlValueByID("712001732");
+                                inCRM.ContentControlValue = ThisAddIn.GetContentControlValueByID(Constants.auditLanguageContentControlID);
                             }
                             lstControlModels.Add(inCRM);
 
@@ -1100,8 +1102,8 @@ namespace TaldaRa
                 {
                     try
                     {
-                        // Control 4194234005 is never treated as changed.
-                        if (control.ID != "4194234005" && control.Range.Revisions.Count > 0)
+                        // The parent control is never treated as changed.
+                        if (control.ID != Constants.parentControlID && control.Range.Revisions.Count > 0)
                         {
                             lstTrackedControls.Add(control);
                         }
@@ -1150,7 +1152,7 @@ namespace TaldaRa
                                     var models = ThisAddIn.lstContentControlModelInDocument.Where(o => o.EntityName == controlModelInDocument.EntityName && o.FieldName == controlModelInDocument.FieldName).ToList();
                                     lstTrackedControlModels = lstTrackedControlModels.Union(models).ToList();
                                 }
-                                else if (controlModelInDocument.SectionHeadingID == 3)
+                                else if (controlModelInDocument.SectionHeadingID == (int)SectionsEnum.FME)
                                 {
                                     var trackedModels = ThisAddIn.lstContentControlModelInDocument.Where(o => o.EntityName == controlModelInDocument.EntityName && o.SectionHeadingID == controlModelInDocument.SectionHeadingID).ToList();
                                     lstTrackedControlModels = lstTrackedControlModels.Union(trackedModels).ToList();
@@ -1378,12 +1380,12 @@ namespace TaldaRa
             try
             {
                 DateTime result;
-                var c1 = ThisAddIn.lstConentControl.Where(o => o.ID == "3825830296").
+                var c1 = ThisAddIn.lstConentControl.Where(o => o.ID == Constants.dateOfReport).
                     FirstOrDefault();
 
                 if (c1 != null)
                 {
-                    string controlValue = ThisAddIn.GetContentControlValueByID("3825830296");
+                    string controlValue = ThisAddIn.GetContentControlValueByID(Constants.dateOfReport);
                     if (!string.IsNullOrEmpty(controlValue))
                     {
                         // The value must parse with the invariant culture. A FormatException is
@@ -1917,7 +1919,7 @@ namespace TaldaRa
                     return;
                 }
                 var languageCode = selectedKey.Split('_')[3];
-                var langCode = ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == "712001732")?.ContentControlValue;
+                var langCode = ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.auditLanguageContentControlID)?.ContentControlValue;
 
                 // A language mismatch only warns the user; the selection is kept.
                 if (langCode != null && !langCode.Trim().ToLowerInvariant().Equals(languageCode.Trim().ToLowerInvariant()))
@@ -2245,7 +2247,7 @@ namespace TaldaRa
                 {
                     // The audit counts as open only when the tag is a bare GUID. The unfetched
                     // "Audit UID" tag therefore shows "no audit selected".
-                    bool hasAuditId = Guid.TryParse(ThisAddIn.lstConentControl.FirstOrDefault(x => x.ID == "1423383371")?.Tag, out _);
+                    bool hasAuditId = Guid.TryParse(ThisAddIn.lstConentControl.FirstOrDefault(x => x.ID == Constants.auditUIDContentControlID)?.Tag, out _);
                     this.SetText(lblAuditStatus, hasAuditId ? TaldaRa.Resouce.ValidationMessages.Open : TaldaRa.Resouce.ValidationMessages.NoAuditSelected);
                     lblAuditStatus.BackColor = System.Drawing.Color.Green;
                 }

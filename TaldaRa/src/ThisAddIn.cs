@@ -9,6 +9,7 @@ using RenreVioWebAPI.ViewModels;
 using TaldaRa;
 using TaldaRa.Resouce;
 using TaldaRa.Service;
+using TaldaRa.Utility;
 using ContentControlModel = RenreVio.Common.Entities.DataModels.ContentControl;
 using WordContentControl = Microsoft.Office.Interop.Word.ContentControl;
 
@@ -21,12 +22,7 @@ namespace FSCVSTOAuditDocument
     /// </summary>
     public partial class ThisAddIn
     {
-        #region Control IDs, tags and sections
-
-        private const string LicenseCodeControlID = "2361154731";
-        private const string LanguageCodeControlID = "712001732";
-        private const string FMCertificateTypeControlID = "46807211";
-        private const string EcosystemServicesControlID = "4230321224";
+        #region Control tags and sections
 
         /// <summary>
         /// Area tags of an MU/RMU row (the centroids are converted too but not divided). The first
@@ -47,9 +43,9 @@ namespace FSCVSTOAuditDocument
             "MuRmuAreaWithEcosystemServiceClaim",
         };
 
-        public static List<string> lstMURMUVolumeTags = new List<string> { "MuRmuAAC" };
+        public static List<string> lstMURMUVolumeTags = new List<string> { Constants.murmuAACTag };
 
-        public static List<string> lstMainCommercialVolumeTags = new List<string> { "CurrentAnnualHarvest", "mainCommSoldWithFSCClaim" };
+        public static List<string> lstMainCommercialVolumeTags = new List<string> { Constants.mainCommCurrentAnnualHarvestControlTag, Constants.mainCommSoldWithFSCVolumeControlTag };
 
         /// <summary>
         /// Entities of the document's repeating sections: a change anywhere in one sends all its
@@ -64,7 +60,7 @@ namespace FSCVSTOAuditDocument
         /// <summary>
         /// Controls whose value shows or hides other sections (see ShowHideSections).
         /// </summary>
-        public static List<string> lstShowHideSectionControlDs = new List<string> { FMCertificateTypeControlID, EcosystemServicesControlID };
+        public static List<string> lstShowHideSectionControlDs = new List<string> { Constants.fmCertificateTypeContentControlID, Constants.chkEcosystemServicesInScopeControlID };
 
         private static readonly List<int> groupSectionIDs = new List<int> { (int)SectionsEnum.FMG, (int)SectionsEnum.GML };
 
@@ -72,7 +68,7 @@ namespace FSCVSTOAuditDocument
 
         private static readonly List<int> groupCertificateTypes = new List<int> { (int)FMCertificateType.GroupCertificate, (int)FMCertificateType.GroupOfSLIMF };
 
-        #endregion Control IDs, tags and sections
+        #endregion Control tags and sections
 
         #region Document state
 
@@ -235,8 +231,8 @@ namespace FSCVSTOAuditDocument
 
                 GetAllContentControls(true);
 
-                licenseCode = GetContentControlValueByID(LicenseCodeControlID);
-                languageCode = GetContentControlValueByID(LanguageCodeControlID);
+                licenseCode = GetContentControlValueByID(Constants.fscLicenseCodeContentControlID);
+                languageCode = GetContentControlValueByID(Constants.auditLanguageContentControlID);
 
                 auditStatus = new AuditStatusModel();
                 if (!string.IsNullOrEmpty(licenseCode))
@@ -568,12 +564,12 @@ namespace FSCVSTOAuditDocument
                     value = GetControlValue(control);
                 }
 
-                if (control.ID == FMCertificateTypeControlID)
+                if (control.ID == Constants.fmCertificateTypeContentControlID)
                 {
                     bool isGroup = groupCertificateTypes.Contains(GetFMCertificateTypeValue(value));
                     SetSectionsHidden(groupSectionIDs, !isGroup);
                 }
-                else if (control.ID == EcosystemServicesControlID)
+                else if (control.ID == Constants.chkEcosystemServicesInScopeControlID)
                 {
                     SetSectionsHidden(ecosystemSectionIDs, !control.Checked);
                 }
@@ -678,7 +674,7 @@ namespace FSCVSTOAuditDocument
                     return;
                 }
 
-                int fmTypeValue = GetFMCertificateTypeValue(GetContentControlValueByID(FMCertificateTypeControlID));
+                int fmTypeValue = GetFMCertificateTypeValue(GetContentControlValueByID(Constants.fmCertificateTypeContentControlID));
                 string error = FMAuditAddInService.Validate(control.ID, control.Tag, value, fmTypeValue);
 
                 if (string.IsNullOrWhiteSpace(error))

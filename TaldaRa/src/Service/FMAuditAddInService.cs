@@ -1,7 +1,9 @@
 using RenreVio.Common.Entities.DataModels;
+using RenreVio.Common.Entities.Enum;
 using RenreVioWebAPI.ViewModels;
 using FSCVSTOAuditDocument;
 using TaldaRa.Resouce;
+using TaldaRa.Utility;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -31,11 +33,11 @@ namespace TaldaRa.Service
         public static List<string> lstPlaceHolderTexts = ValidationMessages.ContentControlPlaceHolderText.Replace("\"", "").Split('#').Select(x => x.Trim()).ToList();
         public static List<string> lstPlaceHolderTextsIncludingCheckboxes = ValidationMessages.ContentControlPlaceHolderTextIncludingCheckboxes.Replace("\"", "").Split('#').Select(x => x.Trim()).ToList();
         public static List<string> lstEmailContentConrolsIDs = new List<string>() { "3657931887", "2638977372", "4054475747" };
-        public static List<string> lstWebsiteContentControlIDs = new List<string>() { "2315830417" };
+        public static List<string> lstWebsiteContentControlIDs = new List<string>() { Constants.chWebsiteID };
         public static List<string> lstAsterikContentControlIDs = new List<string>() { "3825907693", "3731553361", "3186389297", "3437310783", "1832797658", "4258536025", "957144069" };
         public static List<string> lstHashContentControlIDs = new List<string>() { "1864623428", "2302805064", "218863725", "251333815", "4135351401", "389148782", "1909497480", "2493601072", "2641760520", "840355444", "1347829488", "1846902017", "1456137766", "2487355790", "1877270222", "3795925776", "532699662", "691034563", "3569741474", "440725116", "2273273706", "2638977372", "3022037866", "2374101811", "3825830296", "3315506115" };
         public static List<string> lstHashContentControlTags = new List<string>() { "MuRmuAreaWithEcosystemServiceClaim", "gmlEmail", "gmlsubcode", "AFCorrectiveAction", "AFCBReview", "mainCommTradeName", "mainCommRemark", "NTFPSpecies", "NTFPTradeName" };
-        public static List<int> lstSLIMF = new List<int>() { 4, 5, 6 };
+        public static List<int> lstSLIMF = new List<int>() { (int)FMCertificateType.SingleSmallFMU, (int)FMCertificateType.SingleLowIntensityFMU, (int)FMCertificateType.GroupOfSLIMF };
         /// <summary>
         /// maximumFloatingPointValue is only passed to the floating-point check. Other types ignore
         /// it.
