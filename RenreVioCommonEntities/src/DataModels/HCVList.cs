@@ -25,7 +25,7 @@ namespace RenreVio.Common.Entities.DataModels
 
         /// <summary>
         /// HCVA that were identified in the FM/CW that were deemed low priority (not assessed, managed or monitored). 
-        /// Ex.ple HCV 5 in relation to resources not needed by communities, HCV6 do not exist within or adjacent to the FM/CW as there is no 
+        /// Example HCV 5 in relation to resources not needed by communities, HCV6 do not exist within or adjacent to the FM/CW as there is no 
         /// specific information on presence of sub species in area/species thought to be present.
         /// 
         /// For HCV identified as Category 3, CH should provide national/regional references justifying status.

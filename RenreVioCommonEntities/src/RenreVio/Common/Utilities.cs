@@ -9,37 +9,36 @@ namespace RenreVio.Common
     /// </summary>
     public class Utilities
     {
-        // the number of fields for each repearted sections
-        // [sections] = number of fields;
+        // the sections that repeat, by their section heading id
         public static List<int> RepeatedSections = new List<int>
         {
-            5, // maincommercial timber and non timber species
-            4, // NTFP
-            11, // hcf list
-            8, // grpmemberlist
-            9, // Evaluation for ES impacts
-            22, // audit teinerary
-            20, // audit findings 
-            16 // non-conformist
+            (int)SectionsEnum.NTFP,
+            (int)SectionsEnum.MAINCOMM,
+            (int)SectionsEnum.GML,
+            (int)SectionsEnum.MURMU,
+            (int)SectionsEnum.HCV,
+            (int)SectionsEnum.AUDTIFINDINGS,
+            (int)SectionsEnum.NONCONFIRMITY,
+            (int)SectionsEnum.AUDTIITENARY
         };
 
         // common fields of a section which needs prepopulation data
         // [prepulated section] = [IDs section that it depends on]
         public static List<string> PrePopulateSections = new List<string>
         {
-            ((int)SectionsEnum.CH).ToString("D"), // dependecy:  {Certificate holder}
-            ((int)SectionsEnum.CB).ToString("D"), // Audit Prepopulate the data     
-            ((int)SectionsEnum.MAINCOMM).ToString("D"), // dependecy:  {Certificate holder},
-            ((int)SectionsEnum.NTFP).ToString("D"),  // dependecy:  {Certificate holder}
-            ((int)SectionsEnum.HCV).ToString("D"),   // dependecy:  {Certificate holder}
-            ((int)SectionsEnum.GML).ToString("D"),   // dependecy:  {Certificate holder}
-            ((int)SectionsEnum.EVADATES).ToString("D"),// dependecy:  {Personnel Audit Team}
-            ((int)SectionsEnum.AUDTIFINDINGS).ToString("D"), // dependecy:  {Finding Classification,Finding Clause Number}
-            ((int)SectionsEnum.NONCONFIRMITY).ToString("D"), // Non-Confirmity and Audit Finding
-            ((int)SectionsEnum.FME).ToString("D"),//|ForestManagementEnterprise(dependency)
-            ((int)SectionsEnum.FMG).ToString("D"),//|ForestManagmentGroup(dependency)
-            ((int)SectionsEnum.SUMMARYFOREST).ToString("D"), // 9 Summary of forest  management {depencency = Personnel Audit Team
-            ((int)SectionsEnum.MURMU).ToString("D") // 6 T MURMU {depencency = Personnel Audit Team
+            SectionsEnum.CH.ToString("D"), // dependecy:  {Certificate holder}
+            SectionsEnum.CB.ToString("D"), // Audit Prepopulate the data     
+            SectionsEnum.MAINCOMM.ToString("D"), // dependecy:  {Certificate holder},
+            SectionsEnum.NTFP.ToString("D"),  // dependecy:  {Certificate holder}
+            SectionsEnum.HCV.ToString("D"),   // dependecy:  {Certificate holder}
+            SectionsEnum.GML.ToString("D"),   // dependecy:  {Certificate holder}
+            SectionsEnum.EVADATES.ToString("D"),// dependecy:  {Personnel Audit Team}
+            SectionsEnum.AUDTIFINDINGS.ToString("D"), // dependecy:  {Finding Classification,Finding Clause Number}
+            SectionsEnum.NONCONFIRMITY.ToString("D"), // Non-Confirmity and Audit Finding
+            SectionsEnum.FME.ToString("D"),//|ForestManagementEnterprise(dependency)
+            SectionsEnum.FMG.ToString("D"),//|ForestManagmentGroup(dependency)
+            SectionsEnum.SUMMARYFOREST.ToString("D"), // Summary of forest  management {depencency = Personnel Audit Team
+            SectionsEnum.MURMU.ToString("D") // MURMU {depencency = Personnel Audit Team
         };
 
         /// <summary>
@@ -134,8 +133,8 @@ namespace RenreVio.Common
             // case-sensitive, so "Ha" is not found.
             return new Dictionary<string, decimal>
             {
-                { "acre", (decimal)0.404686 },
-                { "mu", (decimal)0.066667 },
+                { "acre", 0.404686m },
+                { "mu", 0.066667m },
                 {   "ha", 1 }
             };
         }
@@ -150,8 +149,8 @@ namespace RenreVio.Common
             // case-sensitive and a fresh copy is returned on each call.
             return new Dictionary<string, decimal>
             {
-                { "ft3", (decimal)0.0283168 },
-                { "cord", (decimal)3.62456 },
+                { "ft3", 0.0283168m },
+                { "cord", 3.62456m },
                 { "m3", 1 }
             };
         }
