@@ -681,11 +681,11 @@ namespace TaldaRa
                 }
                 // The upload must always carry the language control. If its model is missing, one is
                 // built from the live control.
-                var uid = lstCCModelsInDocument.SingleOrDefault(x => x.ContentControlID == Constants.auditLanguageContentControlID);
-                if (uid == null)
+                var languageModel = lstCCModelsInDocument.SingleOrDefault(x => x.ContentControlID == Constants.auditLanguageContentControlID);
+                if (languageModel == null)
                 {
                     var control = ThisAddIn.GetContentControlByID(Constants.auditLanguageContentControlID);
-                    uid = new ContentControl
+                    languageModel = new ContentControl
                     {
                         ContentControlID = control.ID,
                         ContentControlType = control.Type.ToString(),
@@ -693,16 +693,15 @@ namespace TaldaRa
                         ContentControlTitle = control.Title,
                         ContentControlValue = control.Range.Text.Trim(),
                     };
-                    lstCCModelsInDocument.Add(uid);
+                    lstCCModelsInDocument.Add(languageModel);
                 }
                 else
                 {
                     // A value longer than 2 characters, or a blank one, is replaced with the
                     // document's current value. A 2-character value such as "EN" is kept.
-                    if (uid.ContentControlValue.Length > 2 || uid.ContentControlValue.Trim().Length == 0)
+                    if (languageModel.ContentControlValue.Length > 2 || languageModel.ContentControlValue.Trim().Length == 0)
                     {
-                        uid.ContentControlValue = ThisAddIn.GetContentControlValueByID(Constants.auditLanguageContentControlID);
-                        lstCCModelsInDocument.Single(x => x.ContentControlID == Constants.auditLanguageContentControlID).ContentControlValue = uid.ContentControlValue;
+                        languageModel.ContentControlValue = ThisAddIn.GetContentControlValueByID(Constants.auditLanguageContentControlID);
                     }
                 }
 
@@ -906,15 +905,15 @@ namespace TaldaRa
                             {
                                 lstControlModels.Add(ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.fmeChangeOfScopeSincePrevAudit));
                             }
-                            //Modify uid and append
-                            var inCRM = ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.auditLanguageContentControlID);
+                            //Refresh the language model and append
+                            var languageModel = ThisAddIn.lstContentControlModelInDocument.SingleOrDefault(x => x.ContentControlID == Constants.auditLanguageContentControlID);
                             // Same rule as upload: a value longer than 2 characters, or an empty
                             // one, is refreshed from the document before it is appended.
-                            if (inCRM.ContentControlValue.Length > 2 || inCRM.ContentControlValue.Length == 0)
+                            if (languageModel.ContentControlValue.Length > 2 || languageModel.ContentControlValue.Length == 0)
                             {
-                                inCRM.ContentControlValue = ThisAddIn.GetContentControlValueByID(Constants.auditLanguageContentControlID);
+                                languageModel.ContentControlValue = ThisAddIn.GetContentControlValueByID(Constants.auditLanguageContentControlID);
                             }
-                            lstControlModels.Add(inCRM);
+                            lstControlModels.Add(languageModel);
 
 
                             #endregion
