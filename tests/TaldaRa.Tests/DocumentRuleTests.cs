@@ -11,7 +11,7 @@ using M = TaldaRa.Resouce.ValidationMessages;
 namespace TaldaRa.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on that work on the document, run through the pane's buttons.
+    /// The rules behind the pane's buttons that work on the document, run through the buttons.
     /// </summary>
     public class DocumentRuleTests
     {

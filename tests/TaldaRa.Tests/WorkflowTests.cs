@@ -12,19 +12,19 @@ using RenreVio.Common.Entities.Enum;
 using Utilities.Web.WebBrowserHelper;
 using Xunit;
 using M = TaldaRa.Resouce.ValidationMessages;
-using WordCc = Microsoft.Office.Interop.Word.ContentControl;
+using WordContentControl = Microsoft.Office.Interop.Word.ContentControl;
 
 namespace TaldaRa.Tests
 {
     /// <summary>
-    /// One test for each job of the plan, driving the pane as the user does.
+    /// One test for each task of the add-in and its library, driving the pane as the user does.
     /// </summary>
-    public class JobTests
+    public class WorkflowTests
     {
         private static readonly string Today = DateTime.Now.ToString("dd MMMM yyyy");
 
         [Fact]
-        public void Job01_StartShowsModeAndStatusAndReadsFieldsAndRules()
+        public void StartShowsModeAndStatusAndReadsFieldsAndRules()
         {
             Session.Run(s =>
             {
@@ -40,7 +40,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job02_CbCodeListsOpenAuditsAndAnswersEmptyUnknownAndNoneOpen()
+        public void CbCodeListsOpenAuditsAndAnswersEmptyUnknownAndNoneOpen()
         {
             Session.Run(s =>
             {
@@ -58,7 +58,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job03_ChoosingAnAuditWarnsOfAnotherLanguageAndKeepsTheChoice()
+        public void ChoosingAnAuditWarnsOfAnotherLanguageAndKeepsTheChoice()
         {
             Session.Run(s =>
             {
@@ -77,7 +77,7 @@ namespace TaldaRa.Tests
         /// The server's total of the first MU/RMU row is 1, so the total shown is recomputed.
         /// </summary>
         [Fact]
-        public void Job04_FetchFillsConvertsShowsHidesStoresIdLocksAndSaves()
+        public void FetchFillsConvertsShowsHidesStoresIdLocksAndSaves()
         {
             Session.Run(
                 s =>
@@ -99,14 +99,14 @@ namespace TaldaRa.Tests
                     Assert.Equal(M.Open, s.Label("lblAuditStatus"));
 
                     Document saved = new Microsoft.Office.Interop.Word.Application().Documents.Open(s.DocPath);
-                    WordCc uid = saved.Content.ContentControls.Cast<WordCc>().Single(c => c.ID == "1423383371");
+                    WordContentControl uid = saved.Content.ContentControls.Cast<WordContentControl>().Single(c => c.ID == "1423383371");
                     Assert.Equal(Session.EnAudit, uid.Tag);
                 },
                 editData: data => data["CertificationBodies"][0]["Audits"][0]["Rows"]["mirinia_mu_rmu"][0]["MuRmuTotalArea"] = "1");
         }
 
         [Fact]
-        public void Job05_ValidateShowsErrorsThenSetsDateOfReportAndEnablesUpload()
+        public void ValidateShowsErrorsThenSetsDateOfReportAndEnablesUpload()
         {
             Session.Run(s =>
             {
@@ -129,7 +129,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job06_FocusOutValidationShowsTheFieldErrorOnlyWhenTicked()
+        public void FocusOutValidationShowsTheFieldErrorOnlyWhenTicked()
         {
             Session.Run(s =>
             {
@@ -138,7 +138,7 @@ namespace TaldaRa.Tests
                 s.Type("3657931887", "office@");
                 Assert.Equal("'E-mail' in 'Certificate holder' section: " + M.EmailFormatInvalid, s.Messages.Single());
 
-                WordCc name = s.Cc("193013780");
+                WordContentControl name = s.Cc("193013780");
                 s.Type(name, string.Empty);
                 Assert.Equal(ThisAddIn.errorMsgPrefix + M.MandatoryField, name.Range.Text);
                 s.Doc.EnterContentControl(name);
@@ -153,7 +153,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job07_SignInWelcomesTheUserAndChangesTheButtons()
+        public void SignInWelcomesTheUserAndChangesTheButtons()
         {
             Session.Run(s =>
             {
@@ -178,7 +178,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job08_UploadSendsFieldsAcceptsLocksProtectsAndUploadsTheFile()
+        public void UploadSendsFieldsAcceptsLocksProtectsAndUploadsTheFile()
         {
             Session.Run(s =>
             {
@@ -206,7 +206,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job09_ErrataRequestRefreshesRowKeysAndSwitchesToRevisionsOnly()
+        public void ErrataRequestRefreshesRowKeysAndSwitchesToRevisionsOnly()
         {
             Session.Run(s =>
             {
@@ -223,7 +223,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job10_SubmitErrataSendsChangedFieldAndDeletedRowAndStaysRevisionsOnly()
+        public void SubmitErrataSendsChangedFieldAndDeletedRowAndStaysRevisionsOnly()
         {
             Session.Run(s =>
             {
@@ -244,7 +244,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job11_RejectPutsBackAndAcceptKeepsTheTextUnderTheSameProtection()
+        public void RejectPutsBackAndAcceptKeepsTheTextUnderTheSameProtection()
         {
             Session.Run(s =>
             {
@@ -268,7 +268,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job12_ReviewModeSwitchesBetweenRevisionsOnlyAndReadOnly()
+        public void ReviewModeSwitchesBetweenRevisionsOnlyAndReadOnly()
         {
             Session.Run(s =>
             {
@@ -286,7 +286,7 @@ namespace TaldaRa.Tests
         }
 
         [Fact]
-        public void Job13_HiddenFinalizeUpdatesContentsDeletesCommentsAndSignOutClearsTheBrowser()
+        public void HiddenFinalizeUpdatesContentsDeletesCommentsAndSignOutClearsTheBrowser()
         {
             Session.Run(s =>
             {
@@ -297,15 +297,15 @@ namespace TaldaRa.Tests
                 Assert.True(s.Cc("712001732").LockContents);
 
                 s.Click("btnB2CSignIn");
-                string session = typeof(WebBrowserHelper).Assembly.Location + ".browsersession.txt";
-                Assert.True(File.Exists(session));
+                string browserSessionFile = typeof(WebBrowserHelper).Assembly.Location + ".browsersession.txt";
+                Assert.True(File.Exists(browserSessionFile));
                 s.ClickHidden("btnSignOut");
-                Assert.False(File.Exists(session));
+                Assert.False(File.Exists(browserSessionFile));
             });
         }
 
         [Fact]
-        public void Job14_CommonEntitiesJsonUnitsUniqueFieldAndEnumValue()
+        public void CommonEntitiesJsonUnitsUniqueFieldAndEnumValue()
         {
             var audit = new Audit { DateOfReport = new DateTime(2026, 3, 5) };
             string json = JsonConvert.SerializeObject(audit);
