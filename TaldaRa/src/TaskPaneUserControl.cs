@@ -529,29 +529,29 @@ namespace TaldaRa
                 {
                     try
                     {
-                        var c = ThisAddIn.GetContentControlByID(item.Key);
-                        var isCcLocked = c.LockContents;
-                        var isRcLocked = c.LockContentControl;
+                        var sectionControl = ThisAddIn.GetContentControlByID(item.Key);
+                        var isCcLocked = sectionControl.LockContents;
+                        var isRcLocked = sectionControl.LockContentControl;
                         // The number of items equals the row count of the first tag in the group.
                         // For example, 3 rows for that tag give 3 items.
                         var repeatCount =
                             item.GroupBy(o => o.ContentControlTag).First().Count();
 
-                        var currentRepeatCount = c.RepeatingSectionItems.Count;
+                        var currentRepeatCount = sectionControl.RepeatingSectionItems.Count;
                         // Both locks are lifted before the items change and restored afterwards. A
                         // failure in one group is logged, and the next group is still processed.
                         if (isCcLocked)
                         {
-                            c.LockContents = false;
+                            sectionControl.LockContents = false;
                         }
                         if (isRcLocked)
                         {
-                            c.LockContentControl = false;
+                            sectionControl.LockContentControl = false;
                         }
                         // New items are inserted after item 1 until the count matches.
                         for (int i = currentRepeatCount; i < repeatCount; i++)
                         {
-                            c.RepeatingSectionItems[1].InsertItemAfter();
+                            sectionControl.RepeatingSectionItems[1].InsertItemAfter();
                         }
 
                         // Surplus items are removed from the front, one item 1 at a time.
@@ -559,17 +559,17 @@ namespace TaldaRa
                         {
                             while (repeatCount < currentRepeatCount)
                             {
-                                c.RepeatingSectionItems[1].Delete();
+                                sectionControl.RepeatingSectionItems[1].Delete();
                                 currentRepeatCount--;
                             }
                         }
                         if (isCcLocked)
                         {
-                            c.LockContents = true;
+                            sectionControl.LockContents = true;
                         }
                         if (isRcLocked)
                         {
-                            c.LockContentControl = true;
+                            sectionControl.LockContentControl = true;
                         }
                     }
                     catch (Exception ex)
@@ -1379,10 +1379,10 @@ namespace TaldaRa
             try
             {
                 DateTime result;
-                var c1 = ThisAddIn.lstConentControl.Where(o => o.ID == Constants.dateOfReport).
+                var dateOfReportControl = ThisAddIn.lstConentControl.Where(o => o.ID == Constants.dateOfReport).
                     FirstOrDefault();
 
-                if (c1 != null)
+                if (dateOfReportControl != null)
                 {
                     string controlValue = ThisAddIn.GetContentControlValueByID(Constants.dateOfReport);
                     if (!string.IsNullOrEmpty(controlValue))
@@ -1395,15 +1395,15 @@ namespace TaldaRa
                         {
                             // The text is cleared first, then today is written in the control's
                             // own display format.
-                            c1.Range.Text = "";
-                            c1.Range.Text = DateTime.Now.ToString(c1.DateDisplayFormat);
+                            dateOfReportControl.Range.Text = "";
+                            dateOfReportControl.Range.Text = DateTime.Now.ToString(dateOfReportControl.DateDisplayFormat);
                             strMessage = TaldaRa.Resouce.ValidationMessages.DateOfReportChanged;
                         }
                     }
                     else
                     {
-                        c1.Range.Text = "";
-                        c1.Range.Text = DateTime.Now.ToString(c1.DateDisplayFormat);
+                        dateOfReportControl.Range.Text = "";
+                        dateOfReportControl.Range.Text = DateTime.Now.ToString(dateOfReportControl.DateDisplayFormat);
                         strMessage = TaldaRa.Resouce.ValidationMessages.DateOfReportChanged;
                     }
 

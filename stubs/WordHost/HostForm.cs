@@ -140,10 +140,10 @@ namespace WordHost
             this.updating = true;
             try
             {
-                List<Field> now = this.ReadFields();
-                if (!now.Select(f => f.Control).SequenceEqual(this.fields.Select(f => f.Control)))
+                List<Field> currentFields = this.ReadFields();
+                if (!currentFields.Select(f => f.Control).SequenceEqual(this.fields.Select(f => f.Control)))
                 {
-                    this.Rebuild(now);
+                    this.Rebuild(currentFields);
                 }
                 for (int i = 0; i < this.fields.Count; i++)
                 {
@@ -162,13 +162,13 @@ namespace WordHost
             }
         }
 
-        private void Rebuild(List<Field> now)
+        private void Rebuild(List<Field> currentFields)
         {
             Word.ContentControl current = this.CurrentField()?.Control;
             int firstRow = Math.Max(0, this.grid.FirstDisplayedScrollingRowIndex);
             this.grid.Rows.Clear();
-            this.fields = now;
-            foreach (Field field in now)
+            this.fields = currentFields;
+            foreach (Field field in currentFields)
             {
                 DataGridViewRow row = new DataGridViewRow();
                 row.Cells.Add(new DataGridViewTextBoxCell());
@@ -197,7 +197,7 @@ namespace WordHost
             }
             int index = this.fields.FindIndex(f => f.Control == current);
             this.grid.CurrentCell = index >= 0 ? this.grid.Rows[index].Cells[TextColumn] : null;
-            if (this.currentControl != null && !now.Any(f => f.Control == this.currentControl))
+            if (this.currentControl != null && !currentFields.Any(f => f.Control == this.currentControl))
             {
                 // The control the user was in is gone: Word raises no exit for it.
                 this.currentControl = null;
